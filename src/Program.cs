@@ -52,7 +52,7 @@ namespace LzContacts
 
                 Process myProcessInstance = new Process();
                 myProcessInstance.EnableRaisingEvents = false;
-                myProcessInstance.StartInfo.FileName = "\"" + cCommon.GetAppDirectory() + "\\" + cConstants.APP_RELOAD + "\"";
+                myProcessInstance.StartInfo.FileName = System.IO.Path.Combine(cCommon.GetAppDirectory(), cConstants.APP_RELOAD);
                 myProcessInstance.Start();
 
             }

@@ -28,7 +28,7 @@ namespace LzContacts
             this.Text = cConstants.APP_NAME + " V" + cConstants.APP_VERSION;
             myContacts = myContact;
             _nContact = nContact;
-            strContactDirectory = cCommon.GetAppDirectory() + "\\";
+            strContactDirectory = cCommon.GetAppDirectory() + System.IO.Path.DirectorySeparatorChar;
         }
         //--------------------------------------------
         // Gestion du bouton Exit de la barre du menu
@@ -87,8 +87,8 @@ namespace LzContacts
             String strLinkName;
             String strPhoneToCall = "";
 
-            strImageName = strContactDirectory + "\\Cont" + cmbContactNumber.SelectedIndex + ".jpg";
-            strLinkName = strContactDirectory + "\\Cont" + cmbContactNumber.SelectedIndex + ".lnk";
+            strImageName = strContactDirectory + "Cont" + cmbContactNumber.SelectedIndex + ".jpg";
+            strLinkName = strContactDirectory + "Cont" + cmbContactNumber.SelectedIndex + ".lnk";
 
             //----------------------------------------
             // Définition du numéro de téléphone à utiliser
@@ -113,6 +113,7 @@ namespace LzContacts
                myContacts.strMobile[cmbContactNumber.SelectedIndex] = eContactMobile.Text;
                myContacts.strDomicile[cmbContactNumber.SelectedIndex] = eContactDomicile.Text;
                myContacts.strBureau[cmbContactNumber.SelectedIndex] = eContactBureau.Text;
+               myContacts.nOutlookId = Int32.Parse(lblOutlookId.Text);
 
                 // Si l'image existait on la détruit
                 if (File.Exists(lblImage.Text))
@@ -198,6 +199,7 @@ namespace LzContacts
             openImage.InitialDirectory = cCommon.GetAppDirectory();
             if (openImage.ShowDialog() == DialogResult.OK)
             {
+                lblImage.Text = openImage.FileName;
                 try
                 {
                     Bitmap imgTemp;
