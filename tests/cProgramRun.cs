@@ -164,6 +164,10 @@ namespace LzContacts.Tests
                 return true;
             };
         }
+        public static Func<bool> CloseWindow()
+        {
+            return Do(() => frmCurrent.Close());
+        }
         // Clic posté dans la file de messages : la boîte modale qu'il ouvre laisse tourner le Timer
         public static Func<bool> Click(string strControl)
         {

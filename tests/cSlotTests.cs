@@ -61,7 +61,7 @@ namespace LzContacts.Tests
                     SelectSlot(4);
                     imgNeverSaved = Picture();
                 }),
-                cProgramRun.Do(() => Application.OpenForms[0].Close()));
+                cProgramRun.CloseWindow());
 
             Assert.Equal(new[] { "Durand Paul", "0611223344", "0144556677", "0155667788", "2" }, strShown);
             Assert.Equal(new Size(20, 30), mySize);
@@ -86,7 +86,7 @@ namespace LzContacts.Tests
                     strOwn = Fields();
                     myOwnColor = Picture().GetPixel(5, 5);
                 }),
-                cProgramRun.Do(() => Application.OpenForms[0].Close()));
+                cProgramRun.CloseWindow());
 
             // Contacts.txt livré : Dupont Marie avec Dupont.jpg, Bernard Luc sans image
             Assert.Equal(new[] { "Dupont Marie", "0612345678", "0145678901", "0156789012", "1" }, strOwn);

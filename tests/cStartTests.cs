@@ -27,7 +27,7 @@ namespace LzContacts.Tests
                     ComboBox eContactName = cProgramRun.Get<ComboBox>("eContactName");
                     strNames = Enumerable.Range(0, eContactName.Items.Count).Select(i => eContactName.GetItemText(eContactName.Items[i])).ToArray();
                 }),
-                cProgramRun.Do(() => Application.OpenForms[0].Close()));
+                cProgramRun.CloseWindow());
 
             Assert.Equal(Enumerable.Range(0, 20).Select(i => i.ToString()), strSlots);
             Assert.True(bEnabled);
@@ -48,7 +48,7 @@ namespace LzContacts.Tests
                     nSelected = cProgramRun.Get<ComboBox>("cmbContactNumber").SelectedIndex;
                     bEnabled = cProgramRun.Get<ComboBox>("cmbContactNumber").Enabled;
                 }),
-                cProgramRun.Do(() => Application.OpenForms[0].Close()));
+                cProgramRun.CloseWindow());
 
             Assert.Equal(7, nSelected);
             Assert.False(bEnabled);

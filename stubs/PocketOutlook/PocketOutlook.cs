@@ -49,6 +49,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
             {
                 // Complément des champs absents en fin de ligne
                 string[] strFields = (strLine + ";;;;").Split(';');
+                string strPicture = Path.Combine(strDirectory, strFields[4]);
                 Contact myContact = new Contact();
 
                 nLine++;
@@ -57,9 +58,9 @@ namespace Microsoft.WindowsMobile.PocketOutlook
                 myContact.MobileTelephoneNumber = strFields[1];
                 myContact.HomeTelephoneNumber = strFields[2];
                 myContact.BusinessTelephoneNumber = strFields[3];
-                if (strFields[4] != "" && File.Exists(Path.Combine(strDirectory, strFields[4])))
+                if (strFields[4] != "" && File.Exists(strPicture))
                 {
-                    myContact.Picture = new Bitmap(Path.Combine(strDirectory, strFields[4]));
+                    myContact.Picture = new Bitmap(strPicture);
                 }
                 _Items.Add(myContact);
             }
