@@ -116,7 +116,7 @@ namespace LzContacts
                myContacts.nOutlookId = Int32.Parse(lblOutlookId.Text);
 
                 // Si l'image existait on la détruit
-                if (File.Exists(lblImage.Text))
+                if (File.Exists(strImageName))
                 {
                     File.Delete(strImageName);
                 }
@@ -170,10 +170,11 @@ namespace LzContacts
                 eContactDomicile.Text = myContacts.strDomicile[cmbContactNumber.SelectedIndex];
                 eContactBureau.Text = myContacts.strBureau[cmbContactNumber.SelectedIndex];
                 lblOutlookId.Text = myContacts.nOutlookId.ToString();
+                lblImage.Text = "";
                 // Affichage de l'image associée
                 try
                 {
-                    imgTemp = new Bitmap(strImageName);
+                    imgTemp = new Bitmap(new MemoryStream(File.ReadAllBytes(strImageName)));
                     imgContact.SizeMode = PictureBoxSizeMode.StretchImage;
                     imgContact.Image = imgTemp;
                 }
@@ -208,7 +209,7 @@ namespace LzContacts
                     {
                         try
                         {
-                            imgTemp = new Bitmap(openImage.FileName);
+                            imgTemp = new Bitmap(new MemoryStream(File.ReadAllBytes(openImage.FileName)));
                             imgContact.SizeMode = PictureBoxSizeMode.StretchImage;
                             imgContact.Image = imgTemp;
                         }
@@ -270,6 +271,7 @@ namespace LzContacts
             Program.SelectedContact = (Contact)eContactName.SelectedItem;
             eContactMobile.Text = Program.SelectedContact.MobileTelephoneNumber.ToString();
             imgContact.Image = Program.SelectedContact.Picture;
+            lblImage.Text = "";
             lblOutlookId.Text = Program.SelectedContact.ItemId.ToString();
             eContactDomicile.Text = Program.SelectedContact.HomeTelephoneNumber.ToString();
             eContactBureau.Text = Program.SelectedContact.BusinessTelephoneNumber.ToString();

@@ -100,10 +100,12 @@ namespace LzContacts.Tests
         {
             string strFile = Path.Combine(Path.GetTempPath(), "LzContactsChosen.jpg");
             new Bitmap(30, 40).Save(strFile, ImageFormat.Jpeg);
+            new Bitmap(20, 30).Save(SlotFile(1, ".jpg"), ImageFormat.Jpeg);
             Size mySize = Size.Empty;
             string strLink = null;
             cProgramRun myRun = new cProgramRun();
 
+            // Le contact 1 affiché ensuite garde sa propre image à la sauvegarde
             myRun.Run(new string[0],
                 cProgramRun.Click("imgContact"),
                 cProgramRun.Choose(strFile),
@@ -114,11 +116,18 @@ namespace LzContacts.Tests
                 }),
                 cProgramRun.Click("btnSave"),
                 myRun.Answer(DialogResult.Yes),
+                cProgramRun.Do(() => SelectSlot(1)),
+                cProgramRun.Click("btnSave"),
+                myRun.Answer(DialogResult.Yes),
                 cProgramRun.Click("btnExit"));
 
             Assert.Equal(new Size(30, 40), mySize);
             Assert.Equal(strFile, strLink);
             Assert.Equal(File.ReadAllBytes(strFile), File.ReadAllBytes(SlotFile(0, ".jpg")));
+            using (Bitmap imgKept = new Bitmap(SlotFile(1, ".jpg")))
+            {
+                Assert.Equal(new Size(20, 30), imgKept.Size);
+            }
         }
 
         [Fact]
@@ -126,11 +135,13 @@ namespace LzContacts.Tests
         {
             cProgramRun myRun = new cProgramRun();
 
-            // Après une sauvegarde, Annuler ferme sans question
+            // Après une sauvegarde, Annuler ferme sans question ; le contact Outlook choisi remplace l'image choisie avant
             myRun.Run(new string[0],
+                cProgramRun.Do(() => SelectSlot(5)),
+                cProgramRun.Click("imgContact"),
+                cProgramRun.Choose(Path.Combine(AppDirectory, "Dupont.jpg")),
                 cProgramRun.Do(() =>
                 {
-                    SelectSlot(5);
                     SelectOutlookContact(1);
                     cProgramRun.Get<RadioButton>("rBureau").Checked = true;
                 }),
@@ -147,9 +158,34 @@ namespace LzContacts.Tests
             using (Bitmap imgSaved = new Bitmap(SlotFile(5, ".jpg")))
             {
                 Assert.Equal(new Size(48, 60), imgSaved.Size);
+                Assert.True(IsWhite(imgSaved.GetPixel(5, 5)));
             }
             string strCommand = "\"" + Path.Combine(AppDirectory, "MakeCall.exe") + "\" 0134567890";
             Assert.Equal(strCommand.Length + "#" + strCommand, File.ReadAllText(SlotFile(5, ".lnk")));
+        }
+
+        [Fact]
+        public void SaveWithoutPictureRemovesOldSlotPicture()
+        {
+            string strDefault = Path.Combine(AppDirectory, "Cont.jpg");
+            new Bitmap(20, 30).Save(SlotFile(7, ".jpg"), ImageFormat.Jpeg);
+            File.Move(strDefault, strDefault + ".bak");
+            cProgramRun myRun = new cProgramRun();
+
+            // Sans Cont.jpg, Martin Paul n'a pas d'image : l'ancienne image du contact 7 disparaît
+            try
+            {
+                myRun.Run(new[] { "-m7" },
+                    cProgramRun.Do(() => SelectOutlookContact(1)),
+                    cProgramRun.Click("btnSave"),
+                    myRun.Answer(DialogResult.Yes));
+            }
+            finally
+            {
+                File.Move(strDefault + ".bak", strDefault);
+            }
+
+            Assert.False(File.Exists(SlotFile(7, ".jpg")));
         }
 
         [Fact]
