@@ -255,7 +255,7 @@ namespace LzContacts
             if (!bSaved)
             {
                 // A défaut on lui demande confirmation
-                if (cCommon.ShowConfirmMessage("Quit application?"))
+                if (cCommon.ShowConfirmMessage(cConstants.MSG_CONFIRM_QUIT))
                 {
                     Close();
                 }
